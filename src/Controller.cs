@@ -127,7 +127,7 @@ namespace check_arcconf
         /// The level text from the parentheses of the temperature line; the main check treats
         /// anything other than "Normal" as critical.
         /// </summary>
-        public string TempertureLevel
+        public string TemperatureLevel
         {
             get
             {

@@ -63,7 +63,7 @@ namespace check_arcconf
         private static int timeout = 15;                    // Seconds before the plugin times out
 
         // Ctrl Temperature Thresholds
-        private static int tempWarnning = 70;
+        private static int tempWarning = 70;
         private static int tempCritical = 80;
 
         private static bool printPdata = false;             // Print performance data
@@ -88,18 +88,18 @@ namespace check_arcconf
             {
                 // A new delegate for the same static method compares equal to the one added
                 // earlier, so removing it by value detaches the earlier subscription.
-                ElapsedEventHandler obj = new ElapsedEventHandler(pluginTimedout);
+                ElapsedEventHandler handler = new ElapsedEventHandler(pluginTimedout);
 
                 if (_timer != null)
                 {
-                    _timer.Elapsed -= obj;
+                    _timer.Elapsed -= handler;
                 }
 
                 _timer = value;
 
                 if (_timer != null)
                 {
-                    _timer.Elapsed += obj;
+                    _timer.Elapsed += handler;
                 }
             }
         }
@@ -150,7 +150,7 @@ namespace check_arcconf
                     }
                     if (arg.ToLower().StartsWith("tempwarn"))
                     {
-                        tempWarnning = Conversions.ToInteger(arg.Split('=')[1]);
+                        tempWarning = Conversions.ToInteger(arg.Split('=')[1]);
                     }
                     if (arg.ToLower().StartsWith("tempcrit"))
                     {
@@ -211,17 +211,16 @@ namespace check_arcconf
                 }
 
                 // Splitting output and iterate line by line
-                var Matches = cmdRes.Split('\r');
+                var lines = cmdRes.Split('\r');
 
                 ctrlList = new Stack<Controller>();
                 logDriveList = new Stack<LogDrive>();
                 phyDiskList = new Stack<PhyDisk>();
                 inBattery = false;
 
-                foreach (var _res in Matches)
+                foreach (var line in lines)
                 {
-                    var res = _res;
-                    res = res.Trim();
+                    var res = line.Trim();
                     // Each "Controller Status" line opens a new controller, and the lines after it
                     // fill in the one on top of the stack. A detail line that comes before any
                     // opening line makes Peek throw on the empty stack.
@@ -237,7 +236,7 @@ namespace check_arcconf
                     else if (Regex.IsMatch(res, @"^.*Temperature\s*:\s*(\d+) C\/ \d+ F \((.*)\)"))
                     {
                         ctrlList.Peek().Temperature = Conversions.ToInteger(Regex.Match(res, @"^.*Temperature\s*:\s*(\d+) C\/ \d+ F \((.*)\)").Groups[1].Value);
-                        ctrlList.Peek().TempertureLevel = Regex.Match(res, @"^.*Temperature\s*:\s*(\d+) C\/ \d+ F \((.*)\)").Groups[2].Value;
+                        ctrlList.Peek().TemperatureLevel = Regex.Match(res, @"^.*Temperature\s*:\s*(\d+) C\/ \d+ F \((.*)\)").Groups[2].Value;
                     }
                     else if (Regex.IsMatch(res, @"(\s*)(Physical Slot)(\s*:)"))
                     {
@@ -325,7 +324,7 @@ namespace check_arcconf
                     currentCtrlA = ctrlList.ToArray()[t];
 
                     // Display Controller and important states
-                    Msg = Msg + "Ctrl: " + currentCtrlA.Model + " - Slot: " + currentCtrlA.Slot + " (" + currentCtrlA.Status + ") Temp: " + currentCtrlA.Temperature + "C (" + currentCtrlA.TempertureLevel + ") - ";
+                    Msg = Msg + "Ctrl: " + currentCtrlA.Model + " - Slot: " + currentCtrlA.Slot + " (" + currentCtrlA.Status + ") Temp: " + currentCtrlA.Temperature + "C (" + currentCtrlA.TemperatureLevel + ") - ";
 
                     // Check battery state, one or more battery are installed
                     if (!(currentCtrlA.Battery.Equals("Not Installed") | currentCtrlA.Battery.Equals("notSet")))
@@ -348,14 +347,14 @@ namespace check_arcconf
                         ReturnCode = 2;
                     }
 
-                    if (currentCtrlA.Temperature >= tempWarnning)
+                    if (currentCtrlA.Temperature >= tempWarning)
                     {
                         ReturnCode = 1;
                     }
 
                     // Any level text other than "Normal", including an unparsed "notSet", raises
                     // the result to critical, whatever the numeric thresholds say.
-                    if (!(currentCtrlA.TempertureLevel.Equals("Normal")))
+                    if (!(currentCtrlA.TemperatureLevel.Equals("Normal")))
                     {
                         ReturnCode = 2;
                     }
@@ -372,7 +371,7 @@ namespace check_arcconf
 
                     // Builds performance data such as 'tempCtrl1'=45C;70;80, that is
                     // label=value;warn;crit.
-                    hlpPData = "'tempCtrl" + currentCtrlA.Slot + "'" + "=" + currentCtrlA.Temperature + "C;" + tempWarnning + ";" + tempCritical + " ";
+                    hlpPData = "'tempCtrl" + currentCtrlA.Slot + "'" + "=" + currentCtrlA.Temperature + "C;" + tempWarning + ";" + tempCritical + " ";
                     Perfdata = Perfdata + hlpPData;
                 }
 
