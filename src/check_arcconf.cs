@@ -333,40 +333,40 @@ namespace check_arcconf
 
                         if ((currentCtrlA.Battery.Equals("Optimal")) | (currentCtrlA.Battery.Equals("Okay")) | (currentCtrlA.Battery.Equals("Charging")))
                         {
-                            ReturnCode = 0;
+                            ReturnCode = OK;
                         }
                         else
                         {
-                            ReturnCode = 1;
+                            ReturnCode = WARNING;
                         }
                     }
 
                     // Check Ctrl Tempertur
                     if (currentCtrlA.Temperature >= tempCritical)
                     {
-                        ReturnCode = 2;
+                        ReturnCode = CRITICAL;
                     }
 
                     if (currentCtrlA.Temperature >= tempWarning)
                     {
-                        ReturnCode = 1;
+                        ReturnCode = WARNING;
                     }
 
                     // Any level text other than "Normal", including an unparsed "notSet", raises
                     // the result to critical, whatever the numeric thresholds say.
                     if (!(currentCtrlA.TemperatureLevel.Equals("Normal")))
                     {
-                        ReturnCode = 2;
+                        ReturnCode = CRITICAL;
                     }
 
                     // Check Controller Status
                     if (currentCtrlA.Status.Equals("Optimal") | currentCtrlA.Status.Equals("OK"))
                     {
-                        ReturnCode = 0;
+                        ReturnCode = OK;
                     }
                     else
                     {
-                        ReturnCode = 2;
+                        ReturnCode = CRITICAL;
                     }
 
                     // Builds performance data such as 'tempCtrl1'=45C;70;80, that is
@@ -387,15 +387,15 @@ namespace check_arcconf
                     // Check Logical Drive status
                     if (currentLogDriveA.Status.Equals("Optimal") | currentLogDriveA.Status.Equals("OK"))
                     {
-                        ReturnCode = 0;
+                        ReturnCode = OK;
                     }
                     else if (currentLogDriveA.Status.Equals("Degraded"))
                     {
-                        ReturnCode = 1;
+                        ReturnCode = WARNING;
                     }
                     else
                     {
-                        ReturnCode = 2;
+                        ReturnCode = CRITICAL;
                     }
                 }
 
@@ -412,12 +412,12 @@ namespace check_arcconf
                         if (currentPhyDiskA.Status.Equals("Online") | currentPhyDiskA.Status.Equals("Online (JBOD)") | currentPhyDiskA.Status.Equals("Ready") | currentPhyDiskA.Status.Equals("Hot Spare") | currentPhyDiskA.Status.Equals("Global Hot-Spare") | currentPhyDiskA.Status.Equals("Raw (Pass Through)") | currentPhyDiskA.Status.Equals("Dedicated Hot-Spare"))
                         {
                             Msg = Msg + "Disk: " + currentPhyDiskA.Name + " (" + currentPhyDiskA.Status + ") - ";
-                            ReturnCode = 0;
+                            ReturnCode = OK;
                         }
                         else
                         {
                             Msg = Msg + "Disk: " + currentPhyDiskA.Name + " (" + currentPhyDiskA.Status + ") Channel: " + currentPhyDiskA.Channel + " - Model: " + currentPhyDiskA.Vendor + " " + currentPhyDiskA.Model + " - SNR: " + currentPhyDiskA.SerialNumber + " - ";
-                            ReturnCode = 2;
+                            ReturnCode = CRITICAL;
                         }
 
                         // Check SMART State
@@ -425,13 +425,13 @@ namespace check_arcconf
                         if (currentPhyDiskA.SMART.Equals("No"))
                         {
                             Msg = Msg + "SMART: " + currentPhyDiskA.SMART + " - ";
-                            ReturnCode = 0;
+                            ReturnCode = OK;
                         }
                         else
                         {
 
                             Msg = Msg + "SMART: " + currentPhyDiskA.SMART + " - ";
-                            ReturnCode = 1;
+                            ReturnCode = WARNING;
                         }
                     }
                 }
