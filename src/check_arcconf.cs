@@ -307,19 +307,16 @@ namespace check_arcconf
                 }
 
                 string Perfdata = "";
-                string hlpPData = "";
 
                 // Copy to array to cherry-pick entries and analyse them
                 Controller currentCtrlA;
                 LogDrive currentLogDriveA;
                 PhyDisk currentPhyDiskA;
 
-                currentCtrlA = null;
                 // A Stack gives its items newest first, so walking the array from the top index
                 // down to 0 visits items in the order they appear in the output. ToArray is called
                 // again on every pass of the loop.
-                var loopTo = ctrlList.ToArray().GetUpperBound(0);
-                for (int t = loopTo; t >= 0; t -= 1)
+                for (int t = ctrlList.ToArray().GetUpperBound(0); t >= 0; t -= 1)
                 {
                     currentCtrlA = ctrlList.ToArray()[t];
 
@@ -371,14 +368,11 @@ namespace check_arcconf
 
                     // Builds performance data such as 'tempCtrl1'=45C;70;80, that is
                     // label=value;warn;crit.
-                    hlpPData = "'tempCtrl" + currentCtrlA.Slot + "'" + "=" + currentCtrlA.Temperature + "C;" + tempWarning + ";" + tempCritical + " ";
-                    Perfdata = Perfdata + hlpPData;
+                    Perfdata = Perfdata + "'tempCtrl" + currentCtrlA.Slot + "'" + "=" + currentCtrlA.Temperature + "C;" + tempWarning + ";" + tempCritical + " ";
                 }
 
 
-                currentLogDriveA = null;
-                var loopTo1 = logDriveList.ToArray().GetUpperBound(0);
-                for (int t = loopTo1; t >= 0; t -= 1)
+                for (int t = logDriveList.ToArray().GetUpperBound(0); t >= 0; t -= 1)
                 {
                     currentLogDriveA = logDriveList.ToArray()[t];
 
@@ -400,9 +394,7 @@ namespace check_arcconf
                 }
 
 
-                currentPhyDiskA = null;
-                var loopTo2 = phyDiskList.ToArray().GetUpperBound(0);
-                for (int t = loopTo2; t >= 0; t -= 1)
+                for (int t = phyDiskList.ToArray().GetUpperBound(0); t >= 0; t -= 1)
                 {
                     currentPhyDiskA = phyDiskList.ToArray()[t];
 
@@ -502,10 +494,8 @@ namespace check_arcconf
                 var sOut = pro.StandardOutput;
 
                 // Starting output stream reader
-                string _cmdRes = sOut.ReadToEnd();
+                cmdRes = sOut.ReadToEnd();
                 sOut.Close();
-
-                cmdRes = _cmdRes;
             }
             catch (Exception _e)
             {
