@@ -187,7 +187,7 @@ namespace check_arcconf
                 }
 
                 // Check if "path=" is set
-                if (Operators.CompareString(path, "notSet", false) == 0)
+                if (path == "notSet")
                 {
                     ExitToNagios(UNKNOWN, "Arguments not set correctly or missing. Please use ARG=VALUE");
                 }
@@ -440,20 +440,14 @@ namespace check_arcconf
                     ExitToNagios(ReturnCode, Msg.Substring(0, Msg.Length - 3));
                 }
             }
-            catch (Exception _e)
+            catch (Exception e)
             {
-                // Records the exception in the Visual Basic runtime's error state;
-                // ClearProjectError below resets it. Because ExitToNagios ends the process first,
-                // that reset is never reached.
-                ProjectData.SetProjectError(_e);
-                var e = _e;
                 if (debug)
                 {
                     Console.WriteLine(e.StackTrace);
                 }
 
                 ExitToNagios(UNKNOWN, "UNKNOWN: Internal Plugin Error. " + e.Message);
-                ProjectData.ClearProjectError();
             }
         }
          
@@ -497,10 +491,8 @@ namespace check_arcconf
                 cmdRes = sOut.ReadToEnd();
                 sOut.Close();
             }
-            catch (Exception _e)
+            catch (Exception e)
             {
-                ProjectData.SetProjectError(_e);
-                var e = _e;
                 if (debug)
                 {
                     Console.WriteLine(e.StackTrace);
@@ -508,7 +500,6 @@ namespace check_arcconf
 
                 ExitToNagios(UNKNOWN, "UNKNOWN: Error calling arcconf " + e.Message);
                 cmdRes = null;
-                ProjectData.ClearProjectError();
             }
 
             return cmdRes;
